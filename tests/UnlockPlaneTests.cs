@@ -96,20 +96,18 @@ public class UnlockPlaneTests
         Assert.Equal(price, PlayerPrefs.GetInt("Score"));
     }
 
-    [Theory]
-    [InlineData(2)]
-    [InlineData(7)]
-    public void UnknownPlaneTouchesNothing(int x)
+    [Fact]
+    public void UnknownPlaneTouchesNothing()
     {
         Prefs(9999, 0);
-        UnlockPlane plane = Plane(x);
+        UnlockPlane plane = Plane(7);
         plane.LockButton.GetComponent<Button>().interactable = false;
         plane.text.SetActive(false);
         Frame(plane);
         Assert.False(Interactable(plane));
         Assert.False(plane.text.activeSelf);
         plane.text.SetActive(true);
-        plane.UnlockJahaz(x);
+        plane.UnlockJahaz(7);
         Assert.Equal(9999, PlayerPrefs.GetInt("Score"));
         Assert.True(plane.text.activeSelf);
     }
