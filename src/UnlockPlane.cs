@@ -107,11 +107,11 @@ public class UnlockPlane : MonoBehaviour
     }
 
     /// <summary>
-    /// Buys plane xy once. A repeat call, an unknown xy or too low a score changes nothing.
+    /// Buys the given plane once. A repeat call, an unknown plane or too low a score changes nothing.
     /// </summary>
-    public void UnlockJahaz(int xy)
+    public void UnlockJahaz(int plane)
     {
-        if (xy == 3)
+        if (plane == 3)
         {
 
             if (PlayerPrefs.GetInt("p3") == 0)
@@ -131,7 +131,7 @@ public class UnlockPlane : MonoBehaviour
             }
 
         }
-        if (xy == 4)
+        if (plane == 4)
         {
 
             if (PlayerPrefs.GetInt("p4") == 0)
@@ -151,7 +151,7 @@ public class UnlockPlane : MonoBehaviour
         }
 
 
-        if (xy == 5)
+        if (plane == 5)
         {
 
             if (PlayerPrefs.GetInt("p5") == 0)
@@ -170,7 +170,7 @@ public class UnlockPlane : MonoBehaviour
         }
 
 
-            if (xy == 6)
+            if (plane == 6)
             {
 
                 if (PlayerPrefs.GetInt("p6") == 0)
